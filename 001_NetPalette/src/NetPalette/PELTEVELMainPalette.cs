@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Resources;
+using System.Runtime.InteropServices;
 using OnOneWidgets;
 using OnOneUtilities;
 
@@ -32,6 +33,25 @@ namespace ZenmeVan
 
 		private void uninit ()
 		{
+		}
+
+		private void InitializeCustomComponent ()
+		{
+			m_miscResources = new ResourceManager ("ZenmeVan.MiscResources", typeof (PELTEVELMainPalette).Assembly);
+			HelpButton.Image = GetHelpButtonImage (false);
+			ListExpandedImage = (Image) m_miscResources.GetObject ("List-Expanded");
+			ListCollapsedImage = (Image) m_miscResources.GetObject ("List-Collapsed");
+			PresetList.DrawMode = TreeViewDrawMode.OwnerDrawAll;
+			PresetList.DrawNode += new DrawTreeNodeEventHandler (DrawTreeNode);
+			PresetList.AfterSelect += new TreeViewEventHandler (PresetList_AfterSelect);
+			DescriptionPane.AnimateView += new OnOneCollapsibleView.AnimateViewEventHandler (AnimateDescriptionPane);
+			OptionsPane.AnimateView += new OnOneCollapsibleView.AnimateViewEventHandler (AnimateOptionsPane);
+		}
+
+		private unsafe long SendMessage (PaletteMessage message, long longParam)
+		{
+			delegate*<OnOneMessageHandler*, int, long, double, long> handleMessage = (delegate*<OnOneMessageHandler*, int, long, double, long>) m_pHandler->HandleMessage;
+			return handleMessage (m_pHandler, (int) message, longParam, 0.0);
 		}
 		#region MANDATORY CODE NOT TO TOUCH!
 		unsafe public void SetEventHandler(OnOneMessageHandler* pHandler)
@@ -339,5 +359,81 @@ namespace ZenmeVan
         {
 
         }
+
+		private void PELTEVELMainPalette_Load (object sender, EventArgs e)
+		{
+			SendMessage (PaletteMessage.Load, (long) GCHandle.ToIntPtr (GCHandle.Alloc (this)));
+		}
+
+		private void PELTEVELMainPalette_Shown (object sender, EventArgs e)
+		{
+			EditWithComboBoxNative.SelectedIndex = 0;
+			FileFormatComboBoxNative.SelectedIndex = 0;
+			ColorSpaceComboBoxNative.SelectedIndex = 0;
+			BitDepthComboBoxNative.SelectedIndex = 0;
+			EditCopyWithAdjRadioButton.Checked = true;
+			SendMessage (PaletteMessage.Shown, 0);
+		}
+
+		private void SearchField_TextChanged (object sender, EventArgs e)
+		{
+			SendMessage (PaletteMessage.SearchChanged, 0);
+		}
+
+		private void PresetList_AfterSelect (object sender, TreeViewEventArgs e)
+		{
+			SendMessage (PaletteMessage.PresetSelected, (long) (IntPtr) e.Node.Tag);
+		}
+
+		private void EditWithComboBox_SelectedIndexChanged (object sender, EventArgs e)
+		{
+			SendMessage (PaletteMessage.EditWithChanged, EditWithComboBoxNative.SelectedIndex);
+		}
+
+		private void EditModeRadioButton_CheckedChanged (object sender, EventArgs e)
+		{
+			SendMessage (PaletteMessage.EditModeChanged, EditOriginalRadioButton.Checked ? 0 : EditCopyWithAdjRadioButton.Checked ? 1 : 2);
+		}
+
+		private void FileFormatComboBox_SelectedIndexChanged (object sender, EventArgs e)
+		{
+			SendMessage (PaletteMessage.FileFormatChanged, FileFormatComboBoxNative.SelectedIndex);
+		}
+
+		private void ColorSpaceComboBox_SelectedIndexChanged (object sender, EventArgs e)
+		{
+			SendMessage (PaletteMessage.ColorSpaceChanged, ColorSpaceComboBoxNative.SelectedIndex);
+		}
+
+		private void BitDepthComboBox_SelectedIndexChanged (object sender, EventArgs e)
+		{
+			SendMessage (PaletteMessage.BitDepthChanged, BitDepthComboBoxNative.SelectedIndex);
+		}
+
+		private void StackWithOrigCheckBox_CheckedChanged (object sender, EventArgs e)
+		{
+			SendMessage (PaletteMessage.StackWithOriginalChanged, StackWithOrigCheckBox.Checked ? 1 : 0);
+		}
+
+		private void ApplyPresetButton_Click (object sender, EventArgs e)
+		{
+			SendMessage (PaletteMessage.ApplyPreset, 0);
+		}
+
+		private void OpenButton_Click (object sender, EventArgs e)
+		{
+			SendMessage (PaletteMessage.Open, 0);
+		}
+
+		private void CancelButton_Click (object sender, EventArgs e)
+		{
+			SendMessage (PaletteMessage.Cancel, 0);
+		}
+
+		private void HelpButton_MouseDown (object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			HelpButton.Image = GetHelpButtonImage (true);
+			SendMessage (PaletteMessage.Help, 0);
+		}
     }
 }

@@ -1,17 +1,38 @@
 using System.Runtime.InteropServices;
+using OnOneUtilities;
+using std;
 
 #pragma warning disable 1591
 
 internal partial class Module1
 {
+    internal const uint kCFStringEncodingUTF8 = 0x08000100u;
+
+    internal static unsafe ZenmeVanModel* bgp;
+
+    internal static unsafe ONPhotoshopControl* cdy;
+
+    internal static unsafe sbyte* NoPresetSelectedText = (sbyte*)Marshal.StringToHGlobalAnsi("Select a preset to apply.");
+
+    internal static unsafe sbyte* cdz = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CS");
+    internal static unsafe sbyte* cec = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CS2");
+    internal static unsafe sbyte* cea = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CS3");
+    internal static unsafe sbyte* cdv = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CS4");
+    internal static unsafe sbyte* cdu = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CS5");
+    internal static unsafe sbyte* ceb = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CS6");
+    internal static unsafe sbyte* cdw = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CC");
+    internal static unsafe sbyte* cdt = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CC 2014");
+    internal static unsafe sbyte* cdx = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CC 2015");
+    internal static unsafe sbyte* cee = (sbyte*)Marshal.StringToHGlobalAnsi("Unknown Photoshop version");
+
     internal static unsafe int GetPresetRowCount(ONConduitPresetDataSource* dataSource)
     {
-        return 0;
+        return (int)CFArrayGetCount(dataSource->rows);
     }
 
     internal static unsafe void* GetPresetCellValue(ONConduitPresetDataSource* dataSource, int column, int row)
     {
-        return null;
+        return CFArrayGetValueAtIndex(dataSource->rows, row);
     }
 
     internal static unsafe void SetPresetCellValue(ONConduitPresetDataSource* dataSource, void* value, int column, int row)
@@ -34,6 +55,32 @@ internal partial class Module1
 
     internal static unsafe void ReloadPresetDataSource(ONConduitPresetDataSource* dataSource)
     {
+        if (dataSource->rows != null)
+        {
+            CFRelease(dataSource->rows);
+        }
+
+        dataSource->rows = CFArrayCreateMutable(null, 0L, null);
+        string filter = dataSource->filter != null ? dki(dataSource->filter) : "";
+        void* category = null;
+        for (int index = 0; index < GetPresetModelCount(dataSource->model); index++)
+        {
+            void* item = CFArrayGetValueAtIndex(dataSource->model->items, index);
+            if (CFGetTypeID(item) == CFStringGetTypeID())
+            {
+                category = item;
+            }
+            else if (dki((__CFString*)GetPresetItemValue(dataSource, ConstantString("Name"), item)).IndexOf(filter, System.StringComparison.OrdinalIgnoreCase) >= 0)
+            {
+                if (category != null)
+                {
+                    CFArrayAppendValue(dataSource->rows, category);
+                    category = null;
+                }
+
+                CFArrayAppendValue(dataSource->rows, item);
+            }
+        }
     }
 
     internal static unsafe void SetPresetItemText(ONConduitPresetDataSource* dataSource, sbyte* text, int index)
@@ -42,12 +89,14 @@ internal partial class Module1
 
     internal static unsafe sbyte* GetPresetItemText(ONConduitPresetDataSource* dataSource, int index)
     {
-        return null;
+        __CFString* name = (__CFString*)GetPresetItemValue(dataSource, ConstantString("Name"), GetPresetCellValue(dataSource, 0, index));
+        CFStringGetCString(name, dataSource->text, 256L, kCFStringEncodingUTF8);
+        return dataSource->text;
     }
 
     internal static unsafe int GetPresetModelCount(ONConduitPresetModel* model)
     {
-        return 0;
+        return (int)CFArrayGetCount(model->items);
     }
 
     internal static unsafe void RefreshPresetModel(ONConduitPresetModel* model)
@@ -62,7 +111,32 @@ internal partial class Module1
 
     internal static unsafe ONConduitPresetModel* CreateProductPresetModel(ONConduitProduct* product)
     {
-        return null;
+        ONConduitPresetModel* model = (ONConduitPresetModel*)@new((ulong)sizeof(ONConduitPresetModel));
+        model->items = CFArrayCreateMutable(null, 0L, null);
+        string[] categories = System.IO.Directory.GetDirectories(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Presets"));
+        System.Array.Sort(categories, System.StringComparer.Ordinal);
+        foreach (string category in categories)
+        {
+            CFArrayAppendValue(model->items, CreateCFString(System.IO.Path.GetFileName(category)));
+            string[] files = System.IO.Directory.GetFiles(category, "*.preset");
+            System.Array.Sort(files, System.StringComparer.Ordinal);
+            foreach (string file in files)
+            {
+                __CFDictionary* preset = CFDictionaryCreateMutable(null, 0L, null, null);
+                CFDictionaryAddValue(preset, ConstantString("Name"), CreateCFString(System.IO.Path.GetFileNameWithoutExtension(file)));
+                CFDictionaryAddValue(preset, ConstantString("Description"), CreateCFString(System.IO.File.ReadAllText(file).Trim()));
+                CFDictionaryAddValue(preset, ConstantString("File"), CreateCFString(file));
+                string preview = System.IO.Path.ChangeExtension(file, ".png");
+                if (System.IO.File.Exists(preview))
+                {
+                    CFDictionaryAddValue(preset, ConstantString("Preview"), CreateCFString(preview));
+                }
+
+                CFArrayAppendValue(model->items, preset);
+            }
+        }
+
+        return model;
     }
 
     internal static unsafe ONConduitProduct* GetCurrentProduct()
@@ -92,6 +166,16 @@ internal partial class Module1
             }
         }
 
+        return controller;
+    }
+
+    // The controller's constructor: its handler answers through HandlePaletteMessage, into a new palette model.
+    internal static unsafe ZenmeVanController* dew(ZenmeVanController* controller)
+    {
+        *controller = default;
+        controller->handler.HandleMessage = (delegate*<ZenmeVanController*, int, long, double, long>)&HandlePaletteMessage;
+        bgp = (ZenmeVanModel*)@new((ulong)sizeof(ZenmeVanModel));
+        *bgp = default;
         return controller;
     }
 
@@ -194,13 +278,151 @@ internal partial class Module1
         bgp = null;
     }
 
+    // The palette model's destructor.
+    internal static unsafe void dhb(ZenmeVanModel* paletteModel)
+    {
+        if (paletteModel->presetFile != null)
+        {
+            CFRelease(paletteModel->presetFile);
+        }
+    }
+
     internal static unsafe long HandleErrorDialogMessage(OnOneErrorDialogController* controller, int message, long longParam, double doubleParam)
     {
         return 0L;
     }
 
+    internal static unsafe long HandlePaletteMessage(ZenmeVanController* controller, int message, long longParam, double doubleParam)
+    {
+        ZenmeVanModel* model = bgp;
+        if (message == (int)PaletteMessage.Load)
+        {
+            controller->palette = (System.IntPtr)longParam;
+        }
+
+        ZenmeVan.PELTEVELMainPalette palette = (ZenmeVan.PELTEVELMainPalette)GCHandle.FromIntPtr(controller->palette).Target;
+        ONConduitPresetDataSource* dataSource = controller->dataSource;
+        switch ((PaletteMessage)message)
+        {
+            case PaletteMessage.Load:
+                dataSource = (ONConduitPresetDataSource*)@new((ulong)sizeof(ONConduitPresetDataSource));
+                *dataSource = default;
+                dataSource->model = CreateProductPresetModel(GetCurrentProduct());
+                controller->dataSource = dataSource;
+                ReloadPresetDataSource(dataSource);
+                FillPresetList(palette, dataSource);
+                break;
+            case PaletteMessage.SearchChanged:
+                if (dataSource->filter != null)
+                {
+                    CFRelease(dataSource->filter);
+                }
+
+                dataSource->filter = CreateCFString(palette.SearchField.Text);
+                ReloadPresetDataSource(dataSource);
+                FillPresetList(palette, dataSource);
+                break;
+            case PaletteMessage.PresetSelected:
+                ShowPreset(palette, dataSource, (void*)longParam);
+                break;
+            case PaletteMessage.EditWithChanged:
+                model->editWith = (int)longParam;
+                break;
+            case PaletteMessage.EditModeChanged:
+                model->editMode = (int)longParam;
+                break;
+            case PaletteMessage.FileFormatChanged:
+                model->fileFormat = (int)longParam;
+                break;
+            case PaletteMessage.ColorSpaceChanged:
+                model->colorSpace = (int)longParam;
+                break;
+            case PaletteMessage.BitDepthChanged:
+                model->bitDepth = (int)longParam;
+                break;
+            case PaletteMessage.StackWithOriginalChanged:
+                model->stackWithOriginal = (int)longParam;
+                break;
+            case PaletteMessage.Help:
+                OpenPathInShell(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Help.html"));
+                break;
+            case PaletteMessage.ApplyPreset:
+                if (model->presetFile == null)
+                {
+                    ReportError(1002, NoPresetSelectedText);
+                    break;
+                }
+
+                model->state = ZenmeVanModel.PresetApplied;
+                palette.Close();
+                break;
+            case PaletteMessage.Open:
+                model->state = ZenmeVanModel.Opened;
+                palette.Close();
+                break;
+            case PaletteMessage.Cancel:
+                model->state = ZenmeVanModel.Cancelled;
+                palette.Close();
+                break;
+        }
+
+        return 0L;
+    }
+
+    private static unsafe void FillPresetList(ZenmeVan.PELTEVELMainPalette palette, ONConduitPresetDataSource* dataSource)
+    {
+        System.Windows.Forms.TreeNode category = null;
+        palette.PresetList.BeginUpdate();
+        palette.PresetList.Nodes.Clear();
+        for (int row = 0; row < GetPresetRowCount(dataSource); row++)
+        {
+            void* item = GetPresetCellValue(dataSource, 0, row);
+            System.Windows.Forms.TreeNode node = new System.Windows.Forms.TreeNode(new string(GetPresetItemText(dataSource, row)));
+            node.Tag = (System.IntPtr)item;
+            if (CFGetTypeID(item) == CFStringGetTypeID())
+            {
+                category = node;
+                palette.PresetList.Nodes.Add(node);
+            }
+            else
+            {
+                category.Nodes.Add(node);
+            }
+        }
+
+        palette.PresetList.ExpandAll();
+        palette.PresetList.EndUpdate();
+        ShowPreset(palette, dataSource, null);
+    }
+
+    // Shows the preset item in the description pane and records it as the palette's preset; a category or none shows nothing.
+    private static unsafe void ShowPreset(ZenmeVan.PELTEVELMainPalette palette, ONConduitPresetDataSource* dataSource, void* item)
+    {
+        ZenmeVanModel* model = bgp;
+        if (model->presetFile != null)
+        {
+            CFRelease(model->presetFile);
+            model->presetFile = null;
+        }
+
+        string description = "";
+        __CFString* preview = null;
+        if (item != null && CFGetTypeID(item) == CFDictionaryGetTypeID())
+        {
+            model->presetFile = CFStringCreateCopy(null, (__CFString*)GetPresetItemValue(dataSource, ConstantString("File"), item));
+            description = dki((__CFString*)GetPresetItemValue(dataSource, ConstantString("Description"), item));
+            preview = (__CFString*)GetPresetItemValue(dataSource, ConstantString("Preview"), item);
+        }
+
+        palette.DescriptionTextBox.Text = description;
+        palette.PresetImageView.Image = preview != null ? System.Drawing.Image.FromFile(dki(preview)) : null;
+        palette.PresetImageView.Visible = preview != null;
+        palette.NoPreviewText.Visible = preview == null;
+    }
+
     internal static unsafe void ReportError(int err, sbyte* desc)
     {
+        System.Windows.Forms.MessageBox.Show(string.Format("{0} ({1})", new string(desc), err), "ZenmeVan", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
     }
 
     internal static unsafe int DeleteFile(sbyte* lpFileName)
@@ -308,6 +530,33 @@ internal partial class Module1
         return 1001;
     }
 
+    // The Photoshop control's constructor: Photoshop is the program that the setting PHOTOSHOP_PATH names.
+    internal static unsafe ONPhotoshopControl* duz(ONPhotoshopControl* control)
+    {
+        string path = System.Environment.GetEnvironmentVariable("PHOTOSHOP_PATH") ?? "";
+        System.IntPtr text = Marshal.StringToHGlobalAnsi(path);
+        ConstructFromCString(&control->path, (sbyte*)text);
+        Marshal.FreeHGlobal(text);
+        control->status = 0;
+        control->found = (byte)(path.Length > 0 && System.IO.File.Exists(path) ? 1 : 0);
+        return control;
+    }
+
+    internal static unsafe void dva(ONPhotoshopControl* control)
+    {
+        ebs(&control->path);
+    }
+
+    internal static unsafe bool dvn(ONPhotoshopControl* control)
+    {
+        return control->found != 0;
+    }
+
+    internal static unsafe int dvo(ONPhotoshopControl* control)
+    {
+        return control->status;
+    }
+
     internal static unsafe int LaunchApplication(ONPhotoshopControl* control, OwnedValue* inAppPath, __CFArray* inParams)
     {
         string appPath = new string(ebt(inAppPath));
@@ -331,6 +580,39 @@ internal partial class Module1
         process.Start();
         process.WaitForExit();
         return 0;
+    }
+
+    // The text of a CFString.
+    internal static unsafe string dki(__CFString* text)
+    {
+        for (long size = 256L; ; size *= 2L)
+        {
+            byte[] buffer = new byte[size];
+            fixed (byte* bytes = buffer)
+            {
+                if (CFStringGetCString(text, (sbyte*)bytes, size, kCFStringEncodingUTF8) != 0)
+                {
+                    return System.Text.Encoding.UTF8.GetString(buffer, 0, System.Array.IndexOf(buffer, (byte)0));
+                }
+            }
+        }
+    }
+
+    internal static unsafe __CFString* CreateCFString(string text)
+    {
+        fixed (byte* bytes = System.Text.Encoding.UTF8.GetBytes(text + "\0"))
+        {
+            return CFStringCreateWithCString(null, (sbyte*)bytes, kCFStringEncodingUTF8);
+        }
+    }
+
+    // CFSTR: the one CFString that stands for this text for the life of the program.
+    internal static unsafe __CFString* ConstantString(string text)
+    {
+        fixed (byte* bytes = System.Text.Encoding.UTF8.GetBytes(text + "\0"))
+        {
+            return __CFStringMakeConstantString((sbyte*)bytes);
+        }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
