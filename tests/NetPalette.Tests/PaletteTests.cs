@@ -15,8 +15,8 @@ namespace NetPalette.Tests
 		// closes it if drive left it open, and gives the Photoshop stand-in's log: null where nothing was launched.
 		private static string Run(Action<PELTEVELMainPalette> drive, bool photoshopFound, params string[] files)
 		{
-			string log = PhotoshopControlTests.NewLog();
-			Environment.SetEnvironmentVariable("PHOTOSHOP_PATH", photoshopFound ? PhotoshopControlTests.Photoshop : null);
+			string log = ModuleTests.NewLog();
+			Environment.SetEnvironmentVariable("PHOTOSHOP_PATH", photoshopFound ? ModuleTests.Photoshop : null);
 			Exception failure = null;
 			using (Timer driver = new Timer { Interval = 100 })
 			using (Timer answerer = new Timer { Interval = 100 })

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace NetPalette.Tests
 {
-	public unsafe class PhotoshopControlTests
+	public unsafe class ModuleTests
 	{
 		internal static readonly string Photoshop = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/photoshop"));
 
