@@ -41,7 +41,7 @@ internal partial class Module1
 
 	internal unsafe static ONConduitProduct* amq;
 
-	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int DeleteFileA(sbyte* p0);
