@@ -2,7 +2,7 @@ using System;
 using OnOneUtilities;
 using std;
 
-// Native types of the mixed module, as the C# rendering sees them: used through pointers, empty where no job reads them.
+// Native types of the mixed module: used through pointers, empty where nothing reads their fields.
 internal struct _Aux_cont { } internal struct _EXCEPTION_POINTERS { } internal struct _s__ThrowInfo { } internal struct exception { }
 internal struct HWND__ { } internal struct HINSTANCE__ { } internal enum _GET_FILEEX_INFO_LEVELS { } internal struct _WIN32_FIND_DATAW { }
 internal struct _iobuf { } internal struct tagPROFILE { } internal struct tagPROFILEHEADER { } internal struct ios_base { }

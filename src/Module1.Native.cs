@@ -4,7 +4,7 @@ using System.Security;
 using Localization;
 using std;
 
-// The native half of Module1: members that this source calls and does not hold, declared as 002 declares its natives.
+// The native half of Module1: members that this source calls and does not hold, declared as Module1.cs declares its natives.
 internal partial class Module1
 {
 	internal static uint __native_dllmain_reason;
