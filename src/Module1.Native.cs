@@ -35,11 +35,11 @@ internal partial class Module1
 
 	internal unsafe static void* __imp_kCFBooleanFalse;
 
-	internal unsafe static PELTEVELArgList* auj;
+	internal unsafe static PELTEVELArgList* sharedArgList;
 
-	internal unsafe static PELTEVELLaunchProxy* aws;
+	internal unsafe static PELTEVELLaunchProxy* sharedLaunchProxy;
 
-	internal unsafe static ONConduitProduct* amq;
+	internal unsafe static ONConduitProduct* currentProduct;
 
 	[DllImport("kernel32", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -243,21 +243,21 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern PELTEVELArgList* dae(PELTEVELArgList* p0);
+	public unsafe static extern PELTEVELArgList* ConstructArgList(PELTEVELArgList* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void daf(PELTEVELArgList* p0);
+	public unsafe static extern void DestroyArgList(PELTEVELArgList* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern OPTunePresetModel* dza(OPTunePresetModel* p0);
+	public unsafe static extern OPTunePresetModel* ConstructTunePresetModel(OPTunePresetModel* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void eba(PointerValue* p0, PointerValue* p1);
+	public unsafe static extern void CopyConstructPointerValue(PointerValue* p0, PointerValue* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void ebu(RecordValue* p0, RecordValue* p1);
+	public unsafe static extern void CopyConstructRecordValue(RecordValue* p0, RecordValue* p1);
 }

@@ -6,14 +6,7 @@ using std;
 internal partial class Module1
 {
 	// std::string::npos
-	internal unsafe static ulong* cpp = NewNpos();
-
-	private unsafe static ulong* NewNpos()
-	{
-		ulong* npos = (ulong*)@new(8uL);
-		*npos = ulong.MaxValue;
-		return npos;
-	}
+	internal const ulong StringNpos = ulong.MaxValue;
 
 	// Constructs the string s from a C string.
 	internal unsafe static OwnedValue* ConstructFromCString(OwnedValue* s, sbyte* text)
@@ -30,8 +23,8 @@ internal partial class Module1
 	// Puts insert in the place of count characters at pos.
 	private unsafe static OwnedValue* Replace(OwnedValue* s, ulong pos, ulong count, sbyte* insert, ulong insertLength)
 	{
-		sbyte* old = ebt(s);
-		ulong size = eci(s);
+		sbyte* old = GetStringCStr(s);
+		ulong size = GetStringSize(s);
 		if (pos > size)
 		{
 			throw new ArgumentOutOfRangeException("pos");
@@ -49,15 +42,15 @@ internal partial class Module1
 	}
 
 	// c_str
-	internal unsafe static sbyte* ebt(OwnedValue* s)
+	internal unsafe static sbyte* GetStringCStr(OwnedValue* s)
 	{
 		return *(sbyte**)s;
 	}
 
 	// size
-	internal unsafe static ulong eci(OwnedValue* s)
+	internal unsafe static ulong GetStringSize(OwnedValue* s)
 	{
-		sbyte* text = ebt(s);
+		sbyte* text = GetStringCStr(s);
 		ulong length = 0uL;
 		while (text != null && text[length] != 0)
 		{
@@ -67,34 +60,34 @@ internal partial class Module1
 	}
 
 	// at
-	internal unsafe static sbyte* eck(OwnedValue* s, ulong index)
+	internal unsafe static sbyte* GetStringCharAt(OwnedValue* s, ulong index)
 	{
-		return ebt(s) + index;
+		return GetStringCStr(s) + index;
 	}
 
 	// push_back
-	internal unsafe static void ecl(OwnedValue* s, sbyte c)
+	internal unsafe static void AppendStringChar(OwnedValue* s, sbyte c)
 	{
-		Replace(s, eci(s), 0uL, &c, 1uL);
+		Replace(s, GetStringSize(s), 0uL, &c, 1uL);
 	}
 
 	// append
-	internal unsafe static OwnedValue* ecd(OwnedValue* s, OwnedValue* other)
+	internal unsafe static OwnedValue* AppendString(OwnedValue* s, OwnedValue* other)
 	{
-		return Replace(s, eci(s), 0uL, ebt(other), eci(other));
+		return Replace(s, GetStringSize(s), 0uL, GetStringCStr(other), GetStringSize(other));
 	}
 
 	// erase
-	internal unsafe static OwnedValue* ebz(OwnedValue* s, ulong pos, ulong count)
+	internal unsafe static OwnedValue* EraseString(OwnedValue* s, ulong pos, ulong count)
 	{
 		return Replace(s, pos, count, null, 0uL);
 	}
 
 	// rfind: the last c at or before pos, or npos
-	internal unsafe static ulong ecn(OwnedValue* s, sbyte c, ulong pos)
+	internal unsafe static ulong FindLastStringChar(OwnedValue* s, sbyte c, ulong pos)
 	{
-		sbyte* text = ebt(s);
-		ulong end = eci(s);
+		sbyte* text = GetStringCStr(s);
+		ulong end = GetStringSize(s);
 		if (pos < end)
 		{
 			end = pos + 1uL;
@@ -106,26 +99,26 @@ internal partial class Module1
 				return index - 1uL;
 			}
 		}
-		return *cpp;
+		return StringNpos;
 	}
 
 	// assign
-	internal unsafe static OwnedValue* eby(OwnedValue* s, OwnedValue* other)
+	internal unsafe static OwnedValue* AssignString(OwnedValue* s, OwnedValue* other)
 	{
-		return Replace(s, 0uL, eci(s), ebt(other), eci(other));
+		return Replace(s, 0uL, GetStringSize(s), GetStringCStr(other), GetStringSize(other));
 	}
 
 	// copy constructor
-	internal unsafe static void ebr(OwnedValue* s, OwnedValue* other)
+	internal unsafe static void CopyConstructString(OwnedValue* s, OwnedValue* other)
 	{
 		*(sbyte**)s = null;
-		Replace(s, 0uL, 0uL, ebt(other), eci(other));
+		Replace(s, 0uL, 0uL, GetStringCStr(other), GetStringSize(other));
 	}
 
 	// destructor
-	internal unsafe static void ebs(OwnedValue* s)
+	internal unsafe static void DestroyString(OwnedValue* s)
 	{
-		delete(ebt(s));
+		delete(GetStringCStr(s));
 		*(sbyte**)s = null;
 	}
 }

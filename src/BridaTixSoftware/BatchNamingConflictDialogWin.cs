@@ -27,7 +27,7 @@ namespace BridaTixSoftware
 			Label message = new Label ();
 			message.Location = new Point (12, 12);
 			message.Size = new Size (396, 48);
-			message.Text = "A file named \"" + new string (Module1.ebt ((OwnedValue*) path)) + "\" already exists.";
+			message.Text = "A file named \"" + new string (Module1.GetStringCStr ((OwnedValue*) path)) + "\" already exists.";
 			Controls.Add (message);
 
 			AddButton ("ReplaceButton", "Replace", Replace, 12);

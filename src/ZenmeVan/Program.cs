@@ -17,9 +17,9 @@ namespace ZenmeVan
 			palette.SetEventHandler ((OnOneMessageHandler*) controller);
 			Application.Run (palette);
 
-			int state = Module1.GetPaletteModelState (Module1.bgp);
+			int state = Module1.GetPaletteModelState (Module1.sharedPaletteModel);
 			if (state == ZenmeVanModel.Opened || state == ZenmeVanModel.PresetApplied)
-				LaunchPhotoshop (Module1.bgp, args);
+				LaunchPhotoshop (Module1.sharedPaletteModel, args);
 
 			Module1.FreeEcHandle ((Token*) &controller->palette);
 			Module1.delete (controller);
@@ -48,7 +48,7 @@ namespace ZenmeVan
 				"-bitDepth=" + model->bitDepth,
 				"-stackWithOriginal=" + model->stackWithOriginal };
 			if (model->state == ZenmeVanModel.PresetApplied)
-				parameters.Add (Module1.dki (model->presetFile));
+				parameters.Add (Module1.GetCFStringText (model->presetFile));
 			parameters.AddRange (files);
 
 			__CFArray* inParams = Module1.CFArrayCreateMutable (null, 0L, null);

@@ -19,7 +19,7 @@ namespace NetPalette.Tests
 
 		private static string Text(OwnedValue* text)
 		{
-			return new string(Module1.ebt(text));
+			return new string(Module1.GetStringCStr(text));
 		}
 
 		private static OwnedValue* NewString(string text)
@@ -63,7 +63,7 @@ namespace NetPalette.Tests
 			Module1.CFDictionaryAddValue(preset, Module1.CreateCFString("Name"), Module1.CreateCFString("Glow"));
 
 			Assert.True(category == Module1.GetPresetItemValue(null, Module1.ConstantString("Name"), category));
-			Assert.Equal("Glow", Module1.dki((__CFString*)Module1.GetPresetItemValue(null, Module1.ConstantString("Name"), preset)));
+			Assert.Equal("Glow", Module1.GetCFStringText((__CFString*)Module1.GetPresetItemValue(null, Module1.ConstantString("Name"), preset)));
 		}
 
 		[Theory]

@@ -8,22 +8,22 @@ internal partial class Module1
 {
     internal const uint kCFStringEncodingUTF8 = 0x08000100u;
 
-    internal static unsafe ZenmeVanModel* bgp;
+    internal static unsafe ZenmeVanModel* sharedPaletteModel;
 
-    internal static unsafe ONPhotoshopControl* cdy;
+    internal static unsafe ONPhotoshopControl* sharedPhotoshopControl;
 
     internal static unsafe sbyte* NoPresetSelectedText = (sbyte*)Marshal.StringToHGlobalAnsi("Select a preset to apply.");
 
-    internal static unsafe sbyte* cdz = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CS");
-    internal static unsafe sbyte* cec = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CS2");
-    internal static unsafe sbyte* cea = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CS3");
-    internal static unsafe sbyte* cdv = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CS4");
-    internal static unsafe sbyte* cdu = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CS5");
-    internal static unsafe sbyte* ceb = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CS6");
-    internal static unsafe sbyte* cdw = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CC");
-    internal static unsafe sbyte* cdt = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CC 2014");
-    internal static unsafe sbyte* cdx = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CC 2015");
-    internal static unsafe sbyte* cee = (sbyte*)Marshal.StringToHGlobalAnsi("Unknown Photoshop version");
+    internal static unsafe sbyte* PhotoshopCSName = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CS");
+    internal static unsafe sbyte* PhotoshopCS2Name = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CS2");
+    internal static unsafe sbyte* PhotoshopCS3Name = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CS3");
+    internal static unsafe sbyte* PhotoshopCS4Name = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CS4");
+    internal static unsafe sbyte* PhotoshopCS5Name = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CS5");
+    internal static unsafe sbyte* PhotoshopCS6Name = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CS6");
+    internal static unsafe sbyte* PhotoshopCCName = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CC");
+    internal static unsafe sbyte* PhotoshopCC2014Name = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CC 2014");
+    internal static unsafe sbyte* PhotoshopCC2015Name = (sbyte*)Marshal.StringToHGlobalAnsi("Photoshop CC 2015");
+    internal static unsafe sbyte* UnknownPhotoshopVersionName = (sbyte*)Marshal.StringToHGlobalAnsi("Unknown Photoshop version");
 
     internal static unsafe int GetPresetRowCount(ONConduitPresetDataSource* dataSource)
     {
@@ -61,7 +61,7 @@ internal partial class Module1
         }
 
         dataSource->rows = CFArrayCreateMutable(null, 0L, null);
-        string filter = dataSource->filter != null ? dki(dataSource->filter) : "";
+        string filter = dataSource->filter != null ? GetCFStringText(dataSource->filter) : "";
         void* category = null;
         for (int index = 0; index < GetPresetModelCount(dataSource->model); index++)
         {
@@ -70,7 +70,7 @@ internal partial class Module1
             {
                 category = item;
             }
-            else if (dki((__CFString*)GetPresetItemValue(dataSource, ConstantString("Name"), item)).IndexOf(filter, System.StringComparison.OrdinalIgnoreCase) >= 0)
+            else if (GetCFStringText((__CFString*)GetPresetItemValue(dataSource, ConstantString("Name"), item)).IndexOf(filter, System.StringComparison.OrdinalIgnoreCase) >= 0)
             {
                 if (category != null)
                 {
@@ -141,7 +141,7 @@ internal partial class Module1
 
     internal static unsafe ONConduitProduct* GetCurrentProduct()
     {
-        return amq;
+        return currentProduct;
     }
 
     internal static unsafe ZenmeVanController* CreatePaletteController(ONConduitProduct* product)
@@ -153,7 +153,7 @@ internal partial class Module1
         {
             if (memory != null)
             {
-                controller = dew((ZenmeVanController*)memory);
+                controller = ConstructPaletteController((ZenmeVanController*)memory);
             }
 
             constructed = true;
@@ -170,18 +170,18 @@ internal partial class Module1
     }
 
     // The controller's constructor: its handler answers through HandlePaletteMessage, into a new palette model.
-    internal static unsafe ZenmeVanController* dew(ZenmeVanController* controller)
+    internal static unsafe ZenmeVanController* ConstructPaletteController(ZenmeVanController* controller)
     {
         *controller = default;
         controller->handler.HandleMessage = (delegate*<ZenmeVanController*, int, long, double, long>)&HandlePaletteMessage;
-        bgp = (ZenmeVanModel*)@new((ulong)sizeof(ZenmeVanModel));
-        *bgp = default;
+        sharedPaletteModel = (ZenmeVanModel*)@new((ulong)sizeof(ZenmeVanModel));
+        *sharedPaletteModel = default;
         return controller;
     }
 
     internal static unsafe PELTEVELArgList* GetArgList()
     {
-        if (auj == null)
+        if (sharedArgList == null)
         {
             PELTEVELArgList* memory = (PELTEVELArgList*)@new(336uL);
             bool constructed = false;
@@ -190,7 +190,7 @@ internal partial class Module1
             {
                 if (memory != null)
                 {
-                    argList = dae(memory);
+                    argList = ConstructArgList(memory);
                 }
 
                 constructed = true;
@@ -203,27 +203,27 @@ internal partial class Module1
                 }
             }
 
-            auj = argList;
+            sharedArgList = argList;
         }
 
-        return auj;
+        return sharedArgList;
     }
 
     internal static unsafe void ReleaseArgList()
     {
-        PELTEVELArgList* argList = auj;
-        if (auj != null)
+        PELTEVELArgList* argList = sharedArgList;
+        if (sharedArgList != null)
         {
-            daf(auj);
+            DestroyArgList(sharedArgList);
             delete(argList);
         }
 
-        auj = null;
+        sharedArgList = null;
     }
 
     internal static unsafe void SetArgListSessionID(PELTEVELArgList* argList, OwnedValue* sessID)
     {
-        eby((OwnedValue*)argList, sessID);
+        AssignString((OwnedValue*)argList, sessID);
     }
 
     internal static unsafe int GetPaletteModelState(ZenmeVanModel* paletteModel) => *(int*)paletteModel;
@@ -243,13 +243,13 @@ internal partial class Module1
 
     internal static unsafe PELTEVELLaunchProxy* GetLaunchProxy()
     {
-        if (aws == null)
+        if (sharedLaunchProxy == null)
         {
             PELTEVELLaunchProxy* proxy = (PELTEVELLaunchProxy*)@new(1uL);
-            aws = proxy;
+            sharedLaunchProxy = proxy;
         }
 
-        return aws;
+        return sharedLaunchProxy;
     }
 
     internal static int EnforceSingleAppInstance()
@@ -268,18 +268,18 @@ internal partial class Module1
 
     internal static unsafe void ReleasePaletteModel()
     {
-        ZenmeVanModel* paletteModel = bgp;
-        if (bgp != null)
+        ZenmeVanModel* paletteModel = sharedPaletteModel;
+        if (sharedPaletteModel != null)
         {
-            dhb(bgp);
+            DestroyPaletteModel(sharedPaletteModel);
             delete(paletteModel);
         }
 
-        bgp = null;
+        sharedPaletteModel = null;
     }
 
     // The palette model's destructor.
-    internal static unsafe void dhb(ZenmeVanModel* paletteModel)
+    internal static unsafe void DestroyPaletteModel(ZenmeVanModel* paletteModel)
     {
         if (paletteModel->presetFile != null)
         {
@@ -294,7 +294,7 @@ internal partial class Module1
 
     internal static unsafe long HandlePaletteMessage(ZenmeVanController* controller, int message, long longParam, double doubleParam)
     {
-        ZenmeVanModel* model = bgp;
+        ZenmeVanModel* model = sharedPaletteModel;
         if (message == (int)PaletteMessage.Load)
         {
             controller->palette = (System.IntPtr)longParam;
@@ -398,7 +398,7 @@ internal partial class Module1
     // Shows the preset item in the description pane and records it as the palette's preset; a category or none shows nothing.
     private static unsafe void ShowPreset(ZenmeVan.PELTEVELMainPalette palette, ONConduitPresetDataSource* dataSource, void* item)
     {
-        ZenmeVanModel* model = bgp;
+        ZenmeVanModel* model = sharedPaletteModel;
         if (model->presetFile != null)
         {
             CFRelease(model->presetFile);
@@ -410,12 +410,12 @@ internal partial class Module1
         if (item != null && CFGetTypeID(item) == CFDictionaryGetTypeID())
         {
             model->presetFile = CFStringCreateCopy(null, (__CFString*)GetPresetItemValue(dataSource, ConstantString("File"), item));
-            description = dki((__CFString*)GetPresetItemValue(dataSource, ConstantString("Description"), item));
+            description = GetCFStringText((__CFString*)GetPresetItemValue(dataSource, ConstantString("Description"), item));
             preview = (__CFString*)GetPresetItemValue(dataSource, ConstantString("Preview"), item);
         }
 
         palette.DescriptionTextBox.Text = description;
-        palette.PresetImageView.Image = preview != null ? System.Drawing.Image.FromFile(dki(preview)) : null;
+        palette.PresetImageView.Image = preview != null ? System.Drawing.Image.FromFile(GetCFStringText(preview)) : null;
         palette.PresetImageView.Visible = preview != null;
         palette.NoPreviewText.Visible = preview == null;
     }
@@ -432,27 +432,26 @@ internal partial class Module1
 
     internal static unsafe void AppendPathComponent(OwnedValue* path, OwnedValue* component)
     {
-        ulong length = eci(path);
-        if (length > 0uL && *eck(path, length - 1uL) != 92)
+        ulong length = GetStringSize(path);
+        if (length > 0uL && *GetStringCharAt(path, length - 1uL) != 92)
         {
-            ecl(path, 92);
+            AppendStringChar(path, 92);
         }
 
-        ecd(path, component);
+        AppendString(path, component);
     }
 
     internal static unsafe void RemoveLastPathComponent(OwnedValue* path)
     {
-        ulong length = eci(path);
-        if (length > 0uL && *eck(path, length - 1uL) == 92)
+        ulong length = GetStringSize(path);
+        if (length > 0uL && *GetStringCharAt(path, length - 1uL) == 92)
         {
-            ebz(path, length - 1uL, *(ulong*)cpp);
+            EraseString(path, length - 1uL, StringNpos);
         }
 
-        ulong npos = *(ulong*)cpp;
-        ulong found = ecn(path, (sbyte)92, npos);
-        ulong position = found != npos ? found : ulong.MaxValue;
-        ebz(path, position + 1uL, npos);
+        ulong found = FindLastStringChar(path, (sbyte)92, StringNpos);
+        ulong position = found != StringNpos ? found : ulong.MaxValue;
+        EraseString(path, position + 1uL, StringNpos);
     }
 
     internal static unsafe sbyte* GetHierListSelectedText(OnOneAutoSizeHierListViewWrapper* wrapper)
@@ -480,7 +479,7 @@ internal partial class Module1
 
     internal static unsafe ONPhotoshopControl* GetPhotoshopControl()
     {
-        if (cdy == null)
+        if (sharedPhotoshopControl == null)
         {
             ONPhotoshopControl* memory = (ONPhotoshopControl*)@new(64uL);
             bool constructed = false;
@@ -489,7 +488,7 @@ internal partial class Module1
             {
                 if (memory != null)
                 {
-                    control = duz(memory);
+                    control = ConstructPhotoshopControl(memory);
                 }
 
                 constructed = true;
@@ -502,36 +501,36 @@ internal partial class Module1
                 }
             }
 
-            cdy = control;
+            sharedPhotoshopControl = control;
         }
 
-        return cdy;
+        return sharedPhotoshopControl;
     }
 
     internal static unsafe void ReleasePhotoshopControl()
     {
-        ONPhotoshopControl* control = cdy;
-        if (cdy != null)
+        ONPhotoshopControl* control = sharedPhotoshopControl;
+        if (sharedPhotoshopControl != null)
         {
-            dva(cdy);
+            DestroyPhotoshopControl(sharedPhotoshopControl);
             delete(control);
         }
 
-        cdy = null;
+        sharedPhotoshopControl = null;
     }
 
     internal static unsafe int GetPhotoshopStatus(ONPhotoshopControl* control)
     {
-        if (dvn(control))
+        if (IsPhotoshopFound(control))
         {
-            return dvo(control);
+            return GetPhotoshopControlStatus(control);
         }
 
         return 1001;
     }
 
     // The Photoshop control's constructor: Photoshop is the program that the setting PHOTOSHOP_PATH names.
-    internal static unsafe ONPhotoshopControl* duz(ONPhotoshopControl* control)
+    internal static unsafe ONPhotoshopControl* ConstructPhotoshopControl(ONPhotoshopControl* control)
     {
         string path = System.Environment.GetEnvironmentVariable("PHOTOSHOP_PATH") ?? "";
         System.IntPtr text = Marshal.StringToHGlobalAnsi(path);
@@ -542,24 +541,24 @@ internal partial class Module1
         return control;
     }
 
-    internal static unsafe void dva(ONPhotoshopControl* control)
+    internal static unsafe void DestroyPhotoshopControl(ONPhotoshopControl* control)
     {
-        ebs(&control->path);
+        DestroyString(&control->path);
     }
 
-    internal static unsafe bool dvn(ONPhotoshopControl* control)
+    internal static unsafe bool IsPhotoshopFound(ONPhotoshopControl* control)
     {
         return control->found != 0;
     }
 
-    internal static unsafe int dvo(ONPhotoshopControl* control)
+    internal static unsafe int GetPhotoshopControlStatus(ONPhotoshopControl* control)
     {
         return control->status;
     }
 
     internal static unsafe int LaunchApplication(ONPhotoshopControl* control, OwnedValue* inAppPath, __CFArray* inParams)
     {
-        string appPath = new string(ebt(inAppPath));
+        string appPath = new string(GetStringCStr(inAppPath));
         System.Diagnostics.Process process = new System.Diagnostics.Process();
         process.StartInfo.FileName = appPath;
         process.StartInfo.UseShellExecute = true;
@@ -567,7 +566,7 @@ internal partial class Module1
         long count = CFArrayGetCount(inParams);
         for (long index = 0L; index < count; index++)
         {
-            string parameter = dki((__CFString*)CFArrayGetValueAtIndex(inParams, index));
+            string parameter = GetCFStringText((__CFString*)CFArrayGetValueAtIndex(inParams, index));
             if (index > 0L)
             {
                 arguments = string.Concat(arguments, " ");
@@ -583,7 +582,7 @@ internal partial class Module1
     }
 
     // The text of a CFString.
-    internal static unsafe string dki(__CFString* text)
+    internal static unsafe string GetCFStringText(__CFString* text)
     {
         for (long size = 256L; ; size *= 2L)
         {
@@ -627,34 +626,34 @@ internal partial class Module1
         switch (inVersion)
         {
             case 1:
-                name = cdz;
+                name = PhotoshopCSName;
                 break;
             case 2:
-                name = cec;
+                name = PhotoshopCS2Name;
                 break;
             case 3:
-                name = cea;
+                name = PhotoshopCS3Name;
                 break;
             case 4:
-                name = cdv;
+                name = PhotoshopCS4Name;
                 break;
             case 5:
-                name = cdu;
+                name = PhotoshopCS5Name;
                 break;
             case 6:
-                name = ceb;
+                name = PhotoshopCS6Name;
                 break;
             case 7:
-                name = cdw;
+                name = PhotoshopCCName;
                 break;
             case 8:
-                name = cdt;
+                name = PhotoshopCC2014Name;
                 break;
             case 9:
-                name = cdx;
+                name = PhotoshopCC2015Name;
                 break;
             default:
-                name = cee;
+                name = UnknownPhotoshopVersionName;
                 break;
         }
 
@@ -670,7 +669,7 @@ internal partial class Module1
         {
             if (memory != null)
             {
-                model = dza(memory);
+                model = ConstructTunePresetModel(memory);
             }
 
             constructed = true;
