@@ -17,15 +17,15 @@ internal partial class Module1
 
 	internal static bool jc;
 
-	internal static int iz;
+	internal static int loadedDomainCount;
 
 	internal static __enative_startup_state __native_startup_state;
 
-	internal unsafe static delegate*<void>* ks;
+	internal unsafe static delegate*<void>* __onexitbegin_m;
 
-	internal unsafe static delegate*<void>* kt;
+	internal unsafe static delegate*<void>* __onexitend_m;
 
-	internal static ulong kr;
+	internal static ulong __exit_list_size;
 
 	internal static int oe;
 
@@ -70,15 +70,15 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void ags(object p0);
+	public static extern void AllocLockHandle(object p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern object agt();
+	public static extern object GetLockObject();
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void agu();
+	public static extern void FreeLockHandle();
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -90,31 +90,31 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void ahr(bj* p0);
+	public unsafe static extern void LoadActionDescriptorProcs(bj* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void ahs(bk* p0);
+	public unsafe static extern void LoadActionReferenceProcs(bk* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void aht(bm* p0);
+	public unsafe static extern void LoadStringSuite(bm* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void ahu(bn* p0);
+	public unsafe static extern void LoadActionControlProcs(bn* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void ahw(bo* p0);
+	public unsafe static extern void LoadAliasSuite(bo* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void ahx(ControlBlock* p0);
+	public unsafe static extern void LoadHandleSuite2(ControlBlock* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern int aik(BridaTixConduitSession* p0, int p1);
+	public unsafe static extern int GetConduitCode(BridaTixConduitSession* p0, int p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -123,15 +123,15 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void aju(FrameBlock* p0);
+	public unsafe static extern void LoadPsUiHooksSuite1(FrameBlock* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern BatchResult* ami(BatchResult* p0, BatchResult* p1);
+	public unsafe static extern BatchResult* CopyConstructBatchResult(BatchResult* p0, BatchResult* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void aql(fk* p0);
+	public unsafe static extern void LoadPsBufferSuite1(fk* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -235,11 +235,11 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void azc(hl.const_iterator* p0);
+	public unsafe static extern void IncrementConstIterator(hl.const_iterator* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void azb(hl.const_iterator* p0);
+	public unsafe static extern void DecrementConstIterator(hl.const_iterator* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]

@@ -96,11 +96,11 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern NativeBuffer* azy(NativeBuffer* p0, NativeBuffer* p1);
+	public unsafe static extern NativeBuffer* ConstructString(NativeBuffer* p0, NativeBuffer* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void azz(NativeBuffer* p0);
+	public unsafe static extern void DestroyString(NativeBuffer* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -150,11 +150,11 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern NativeBuffer* azy(NativeBuffer* p0);
+	public unsafe static extern NativeBuffer* ConstructString(NativeBuffer* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern NativeBuffer* azy(NativeBuffer* p0, sbyte* p1);
+	public unsafe static extern NativeBuffer* ConstructString(NativeBuffer* p0, sbyte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -241,7 +241,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern NativeBuffer* bak(NativeBuffer* p0, sbyte p1);
+	public unsafe static extern NativeBuffer* AppendString(NativeBuffer* p0, sbyte p1);
 
 	[DllImport("CoreFoundation", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -269,11 +269,11 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern NativeBuffer* bak(NativeBuffer* p0, NativeBuffer* p1);
+	public unsafe static extern NativeBuffer* AppendString(NativeBuffer* p0, NativeBuffer* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern NativeBuffer* bak(NativeBuffer* p0, sbyte* p1);
+	public unsafe static extern NativeBuffer* AppendString(NativeBuffer* p0, sbyte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -281,11 +281,11 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern sbyte* bam(NativeBuffer* p0, ulong p1);
+	public unsafe static extern sbyte* GetStringCharAt(NativeBuffer* p0, ulong p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void ban(NativeBuffer* p0, sbyte p1);
+	public unsafe static extern void AppendStringChar(NativeBuffer* p0, sbyte p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -293,7 +293,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern ulong bap(NativeBuffer* p0);
+	public unsafe static extern ulong GetStringSize(NativeBuffer* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -567,7 +567,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern NativeBuffer* azy(NativeBuffer* p0, sbyte* p1, ulong p2);
+	public unsafe static extern NativeBuffer* ConstructString(NativeBuffer* p0, sbyte* p1, ulong p2);
 
 	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1104,7 +1104,7 @@ internal partial class Module1
 	{
 		if (exitHookArmed != 0 && System.Threading.Interlocked.Exchange(ref exitGuard, 1) == 0)
 		{
-			bool obj = System.Threading.Interlocked.Decrement(ref iz) == 0;
+			bool obj = System.Threading.Interlocked.Decrement(ref loadedDomainCount) == 0;
 			byte b = (byte)(obj ? 1 : 0);
 			_app_exit_callback();
 			if (b != 0)
@@ -1120,7 +1120,7 @@ internal partial class Module1
 	{
 		try
 		{
-			bool obj = System.Threading.Interlocked.Decrement(ref iz) == 0;
+			bool obj = System.Threading.Interlocked.Decrement(ref loadedDomainCount) == 0;
 			byte b = (byte)(obj ? 1 : 0);
 			RunAppExitCallback();
 			if (b != 0)
@@ -1153,7 +1153,7 @@ internal partial class Module1
 			}
 			finally
 			{
-				System.Threading.Interlocked.Increment(ref iz);
+				System.Threading.Interlocked.Increment(ref loadedDomainCount);
 				flag = true;
 			}
 			aft(instance);
@@ -1252,7 +1252,7 @@ internal partial class Module1
 		{
 			object value = new object();
 			gcHandleHolder = null;
-			ags(value);
+			AllocLockHandle(value);
 			initDepth = 0;
 		}
 		initDepth++;
@@ -1265,7 +1265,7 @@ internal partial class Module1
 		bool result = false;
 		if (HasGcHandle())
 		{
-			System.Threading.Monitor.Enter(agt());
+			System.Threading.Monitor.Enter(GetLockObject());
 			result = true;
 		}
 		return result;
@@ -1278,7 +1278,7 @@ internal partial class Module1
 		bool result = false;
 		if (HasGcHandle())
 		{
-			System.Threading.Monitor.Exit(agt());
+			System.Threading.Monitor.Exit(GetLockObject());
 			result = true;
 		}
 		return result;
@@ -1298,7 +1298,7 @@ internal partial class Module1
 		initDepth--;
 		if (initDepth == 0)
 		{
-			agu();
+			FreeLockHandle();
 		}
 	}
 
@@ -1309,9 +1309,9 @@ internal partial class Module1
 		if (EnsureHandleAvailable())
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(256);
-			ks = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
-			kt = ks;
-			kr = 32uL;
+			__onexitbegin_m = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32uL;
 			result = 1;
 		}
 		return result;
@@ -1349,7 +1349,7 @@ internal partial class Module1
 	{
 		if (*(long*)suite == 0L)
 		{
-			ahr(suite);
+			LoadActionDescriptorProcs(suite);
 		}
 		return (PSActionDescriptorProcs*)(*(long*)suite);
 	}
@@ -1358,7 +1358,7 @@ internal partial class Module1
 	{
 		if (*(long*)suite == 0L)
 		{
-			ahs(suite);
+			LoadActionReferenceProcs(suite);
 		}
 		return (PSActionReferenceProcs*)(*(long*)suite);
 	}
@@ -1367,7 +1367,7 @@ internal partial class Module1
 	{
 		if (*(long*)suite == 0L)
 		{
-			aht(suite);
+			LoadStringSuite(suite);
 		}
 		return (ASZStringSuite*)(*(long*)suite);
 	}
@@ -1376,7 +1376,7 @@ internal partial class Module1
 	{
 		if (*(long*)suite == 0L)
 		{
-			ahu(suite);
+			LoadActionControlProcs(suite);
 		}
 		return (PSActionControlProcs*)(*(long*)suite);
 	}
@@ -1385,7 +1385,7 @@ internal partial class Module1
 	{
 		if (*(long*)suite == 0L)
 		{
-			ahw(suite);
+			LoadAliasSuite(suite);
 		}
 		return (PSAliasSuite*)(*(long*)suite);
 	}
@@ -1394,7 +1394,7 @@ internal partial class Module1
 	{
 		if (*(long*)suite == 0L)
 		{
-			ahx(suite);
+			LoadHandleSuite2(suite);
 		}
 		return (PSHandleSuite2*)(*(long*)suite);
 	}
@@ -1420,12 +1420,12 @@ internal partial class Module1
 
 	internal unsafe static int GetConduitCodeThree(BridaTixConduitSession* session)
 	{
-		return aik(session, 3);
+		return GetConduitCode(session, 3);
 	}
 
 	internal unsafe static int GetConduitCodeFour(BridaTixConduitSession* session)
 	{
-		return aik(session, 4);
+		return GetConduitCode(session, 4);
 	}
 
 	internal unsafe static void delete(void* pointer, void* place)
@@ -1434,12 +1434,12 @@ internal partial class Module1
 
 	internal unsafe static void AppendPathComponent(NativeBuffer* path, NativeBuffer* component)
 	{
-		ulong num = bap(path);
-		if (num > 0 && *bam(path, num - 1) != 92)
+		ulong length = GetStringSize(path);
+		if (length > 0 && *GetStringCharAt(path, length - 1) != 92)
 		{
-			ban(path, 92);
+			AppendStringChar(path, 92);
 		}
-		bak(path, component);
+		AppendString(path, component);
 	}
 
 	internal unsafe static void DeleteCtBuffer(ct* buffer)
@@ -1499,7 +1499,7 @@ internal partial class Module1
 		{
 			if (_Ptr != null)
 			{
-				azy(_Ptr, _Val);
+				ConstructString(_Ptr, _Val);
 			}
 			constructed = true;
 		}
@@ -1545,7 +1545,7 @@ internal partial class Module1
 	{
 		if (*(long*)suite == 0L)
 		{
-			aju(suite);
+			LoadPsUiHooksSuite1(suite);
 		}
 		return (PSUIHooksSuite1*)(*(long*)suite);
 	}
@@ -1725,7 +1725,7 @@ internal partial class Module1
 		{
 			if (_Ptr != null)
 			{
-				ami(_Ptr, _Val);
+				CopyConstructBatchResult(_Ptr, _Val);
 			}
 			flag = true;
 		}
@@ -1863,20 +1863,20 @@ internal partial class Module1
 
 	internal unsafe static BridaTixUtils.CPUInfo* ReturnCpuInfoAfterInit(BridaTixUtils.CPUInfo* info)
 	{
-		azy((NativeBuffer*)info);
+		ConstructString((NativeBuffer*)info);
 		return info;
 	}
 
 	internal unsafe static void ReleaseCpuInfo(BridaTixUtils.CPUInfo* info)
 	{
-		azz((NativeBuffer*)info);
+		DestroyString((NativeBuffer*)info);
 	}
 
 	internal unsafe static PSBufferSuite1* GetPsBufferSuite1(fk* suite)
 	{
 		if (*(long*)suite == 0L)
 		{
-			aql(suite);
+			LoadPsBufferSuite1(suite);
 		}
 		return (PSBufferSuite1*)(*(long*)suite);
 	}
@@ -2225,13 +2225,13 @@ internal partial class Module1
 
 	internal unsafe static hl.const_iterator* AdvanceConstIterator(hl.const_iterator* iterator)
 	{
-		azc(iterator);
+		IncrementConstIterator(iterator);
 		return iterator;
 	}
 
 	internal unsafe static hl.const_iterator* AdvanceConstIteratorBack(hl.const_iterator* iterator)
 	{
-		azb(iterator);
+		DecrementConstIterator(iterator);
 		return iterator;
 	}
 

@@ -9,7 +9,7 @@ internal partial class Module1
 	internal const ulong StringNpos = ulong.MaxValue;
 
 	// Constructs the string s from a C string.
-	internal unsafe static OwnedValue* ConstructFromCString(OwnedValue* s, sbyte* text)
+	internal unsafe static OwnedValue* ConstructString(OwnedValue* s, sbyte* text)
 	{
 		*(sbyte**)s = null;
 		ulong length = 0uL;
@@ -109,7 +109,7 @@ internal partial class Module1
 	}
 
 	// copy constructor
-	internal unsafe static void CopyConstructString(OwnedValue* s, OwnedValue* other)
+	internal unsafe static void ConstructString(OwnedValue* s, OwnedValue* other)
 	{
 		*(sbyte**)s = null;
 		Replace(s, 0uL, 0uL, GetStringCStr(other), GetStringSize(other));

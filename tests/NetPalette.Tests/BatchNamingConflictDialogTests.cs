@@ -20,7 +20,7 @@ namespace NetPalette.Tests
 		{
 			OwnedValue* path = (OwnedValue*)Marshal.AllocHGlobal(sizeof(OwnedValue));
 			IntPtr text = Marshal.StringToHGlobalAnsi("/photos/out/a.tif");
-			Module1.ConstructFromCString(path, (sbyte*)text);
+			Module1.ConstructString(path, (sbyte*)text);
 			string shown = null;
 			using (Timer timer = new Timer { Interval = 100 })
 			{

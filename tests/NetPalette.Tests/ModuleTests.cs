@@ -26,7 +26,7 @@ namespace NetPalette.Tests
 		{
 			OwnedValue* value = (OwnedValue*)Marshal.AllocHGlobal(sizeof(OwnedValue));
 			IntPtr chars = Marshal.StringToHGlobalAnsi(text);
-			Module1.ConstructFromCString(value, (sbyte*)chars);
+			Module1.ConstructString(value, (sbyte*)chars);
 			Marshal.FreeHGlobal(chars);
 			return value;
 		}

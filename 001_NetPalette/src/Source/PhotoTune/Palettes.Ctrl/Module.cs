@@ -534,7 +534,7 @@ internal partial class Module1
     {
         string path = System.Environment.GetEnvironmentVariable("PHOTOSHOP_PATH") ?? "";
         System.IntPtr text = Marshal.StringToHGlobalAnsi(path);
-        ConstructFromCString(&control->path, (sbyte*)text);
+        ConstructString(&control->path, (sbyte*)text);
         Marshal.FreeHGlobal(text);
         control->status = 0;
         control->found = (byte)(path.Length > 0 && System.IO.File.Exists(path) ? 1 : 0);
