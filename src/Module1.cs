@@ -968,46 +968,15 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsDllMainReasonPending()
 	{
-		int num;
 		if (__native_dllmain_reason == uint.MaxValue)
 		{
-			num = 0;
+			return true;
 		}
-		else
-		{
-			num = 1;
-		}
-		byte b = (byte)num;
-		if (b == 0)
+		if (__native_vcclrit_reason != uint.MaxValue)
 		{
 			return true;
 		}
-		int num2;
-		if (__native_vcclrit_reason == uint.MaxValue)
-		{
-			num2 = 0;
-		}
-		else
-		{
-			num2 = 1;
-		}
-		byte b2 = (byte)num2;
-		if (b2 != 0)
-		{
-			return true;
-		}
-		int num3;
-		if ((byte)((__native_dllmain_reason == 1) ? 1u : 0u) == 0)
-		{
-			bool obj = __native_dllmain_reason == 0;
-			byte b3 = (byte)(obj ? 1 : 0);
-			num3 = ((b3 == 0) ? 1 : 0);
-		}
-		else
-		{
-			num3 = 0;
-		}
-		return (byte)num3 != 0;
+		return __native_dllmain_reason != 1 && __native_dllmain_reason != 0;
 	}
 
 	internal unsafe static int HoldCookieAlive(void* cookie)
@@ -1019,16 +988,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool ShouldRunAppDomainExit()
 	{
-		int num;
-		if ((afc() && !iv) || (afd() && !iy && __native_startup_state == __enative_startup_state.__uninitialized))
-		{
-			num = 1;
-		}
-		else
-		{
-			num = 0;
-		}
-		return (byte)num != 0;
+		return (afc() && !iv) || (afd() && !iy && __native_startup_state == __enative_startup_state.__uninitialized);
 	}
 
 	internal static void ClearExitHookArmed()
@@ -1104,10 +1064,9 @@ internal partial class Module1
 	{
 		if (exitHookArmed != 0 && System.Threading.Interlocked.Exchange(ref exitGuard, 1) == 0)
 		{
-			bool obj = System.Threading.Interlocked.Decrement(ref loadedDomainCount) == 0;
-			byte b = (byte)(obj ? 1 : 0);
+			bool lastDomain = System.Threading.Interlocked.Decrement(ref loadedDomainCount) == 0;
 			_app_exit_callback();
-			if (b != 0)
+			if (lastDomain)
 			{
 				afw();
 			}
@@ -1120,10 +1079,9 @@ internal partial class Module1
 	{
 		try
 		{
-			bool obj = System.Threading.Interlocked.Decrement(ref loadedDomainCount) == 0;
-			byte b = (byte)(obj ? 1 : 0);
+			bool lastDomain = System.Threading.Interlocked.Decrement(ref loadedDomainCount) == 0;
 			RunAppExitCallback();
-			if (b != 0)
+			if (lastDomain)
 			{
 				afw();
 			}
@@ -1233,16 +1191,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasGcHandle()
 	{
-		int num;
-		if (GetGcHandleObject() == null)
-		{
-			num = 0;
-		}
-		else
-		{
-			num = 1;
-		}
-		return (byte)num != 0;
+		return GetGcHandleObject() != null;
 	}
 
 	[DebuggerStepThrough]
@@ -2195,7 +2144,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool CompareIntPointers(hn* comparer, int* _Left, int* _Right)
 	{
-		return (byte)((*_Left < *_Right) ? 1 : 0) != 0;
+		return *_Left < *_Right;
 	}
 
 	internal unsafe static hv._Node** GetHvNodePointer(hv._Node* _Pnode)
