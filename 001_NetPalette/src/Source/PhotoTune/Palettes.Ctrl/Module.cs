@@ -226,7 +226,7 @@ internal partial class Module1
         AssignString((OwnedValue*)argList, sessID);
     }
 
-    internal static unsafe int GetPaletteModelState(ZenmeVanModel* paletteModel) => *(int*)paletteModel;
+    internal static unsafe int GetPaletteModelState(ZenmeVanModel* paletteModel) => paletteModel->state;
 
     internal static unsafe PELTEVELLaunchProxy* InitLaunchProxy(PELTEVELLaunchProxy* proxy)
     {
