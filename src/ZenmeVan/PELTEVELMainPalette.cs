@@ -246,6 +246,7 @@ namespace ZenmeVan
 			SmoothingMode oldSmoothingMode = e.Graphics.SmoothingMode;
 			e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
 			e.Graphics.DrawLine (aPen, startPoint, endPoint);
+			aPen.Dispose ();
 			e.Graphics.SmoothingMode = oldSmoothingMode;
 			
 			Rectangle imageRect = e.Bounds;
@@ -278,7 +279,7 @@ namespace ZenmeVan
 			textRect.X += indentOffset + imageWidth + 2;
 			int textRemove = -2 - (node.TreeView.Indent * node.Level) - imageWidth;
 			textRect.Width += textRemove;
-			SizeF theSize = node.TreeView.CreateGraphics().MeasureString(node.Text, node.TreeView.Font);
+			SizeF theSize = e.Graphics.MeasureString(node.Text, node.TreeView.Font);
 			textRect.Height = (int)theSize.Height;
 			int offsetv = (e.Bounds.Height - textRect.Height) / 2;
 			textRect.Y += offsetv;
@@ -290,7 +291,8 @@ namespace ZenmeVan
 				shadowRect.X += 1;
 				shadowRect.Y += 1;
 				RectangleF shadowTextRect = (RectangleF)shadowRect;
-				e.Graphics.DrawString(node.Text, node.TreeView.Font, new SolidBrush(shadowColor), shadowTextRect);
+				using (SolidBrush shadowBrush = new SolidBrush (shadowColor))
+					e.Graphics.DrawString(node.Text, node.TreeView.Font, shadowBrush, shadowTextRect);
 			}
 			
 			RectangleF textRectF = (RectangleF)textRect;

@@ -92,12 +92,14 @@ namespace NetPalette.Tests
 			{
 				Select(palette, "Landscape", "Vivid");
 				Assert.Equal("Deepens colour and contrast for bright daylight scenes.", palette.DescriptionTextBox.Text);
-				Assert.NotNull(palette.PresetImageView.Image);
+				System.Drawing.Image preview = palette.PresetImageView.Image;
+				Assert.NotNull(preview);
 				Assert.False(palette.NoPreviewText.Visible);
 
 				Select(palette, "Landscape", "Dusk");
 				Assert.Equal("Warms the light and lifts the shadows of an evening sky.", palette.DescriptionTextBox.Text);
 				Assert.Null(palette.PresetImageView.Image);
+				Assert.Throws<ArgumentException>(() => preview.Width);
 				Assert.True(palette.NoPreviewText.Visible);
 			}, true);
 		}

@@ -415,7 +415,10 @@ internal partial class Module1
         }
 
         palette.DescriptionTextBox.Text = description;
+        System.Drawing.Image previousImage = palette.PresetImageView.Image;
         palette.PresetImageView.Image = preview != null ? System.Drawing.Image.FromFile(GetCFStringText(preview)) : null;
+        if (previousImage != null)
+            previousImage.Dispose();
         palette.PresetImageView.Visible = preview != null;
         palette.NoPreviewText.Visible = preview == null;
     }
